@@ -65,7 +65,7 @@ public static class Program
 
         foreach (GameObject g in GameObject.scene)
             Console.WriteLine(g.name + " at " + g.transform.position + (g.activeSelf ? "" : ", inactive"));
-        Console.WriteLine("Clips played: " + string.Join(", ", button.GetComponent<Animation>().played));
+        Console.WriteLine("Clips playing: " + string.Join(", ", button.GetComponent<Animation>().playing));
         Console.WriteLine("Revives: " + PlayerPrefs.GetInt("REVIVE_PICKUP_NUMBERS", 0) + ", fill " + revive.img.fillAmount);
     }
 }

@@ -15,6 +15,6 @@ public class AnimationPlayer : MonoBehaviour {
 	public void buttonAnim()
 	{
 		GetComponent<Animation>().Play("RightButton");
-		GetComponent<Animation>().Play("LeftButton");
+		GetComponent<Animation>().Blend("LeftButton");
 	}
 }

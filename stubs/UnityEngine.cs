@@ -114,6 +114,7 @@ public static class PlayerPrefs
 
 public class Animation : Component
 {
-    public List<string> played = new();
-    public void Play(string clip) => played.Add(clip);
+    public List<string> playing = new();
+    public void Play(string clip) { playing.Clear(); Blend(clip); }
+    public void Blend(string clip) => playing.Add(clip);
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One class: the scene is static.
 public class Tests
 {
     public Tests() => PlayerPrefs.DeleteAll();
@@ -53,7 +52,7 @@ public class Tests
     [Fact]
     public void ButtonPlaysBothClips()
     {
-        Assert.Contains("Clips played: RightButton, LeftButton", Play(""));
+        Assert.Contains("Clips playing: RightButton, LeftButton", Play(""));
     }
 
     [Fact]
